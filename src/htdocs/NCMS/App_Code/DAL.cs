@@ -1,0 +1,132 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.Reflection;
+using Mono.Data.Sqlite;
+
+public class DAL
+{
+    string cs = ConfigurationManager.ConnectionStrings["ncms"].ConnectionString;
+
+    SqliteCommand command(SqliteConnection con, string sql, object[] values)
+    {
+        SqliteCommand cmd = new SqliteCommand(sql, con);
+        for (int i = 0; i < values.Length; i++)
+        {
+            cmd.Parameters.AddWithValue("@p" + i, values[i]);
+        }
+        return cmd;
+    }
+    int execute(string sql, params object[] values)
+    {
+        using (SqliteConnection con = new SqliteConnection(cs))
+        {
+            con.Open();
+            return command(con, sql, values).ExecuteNonQuery();
+        }
+    }
+    DataTable table(string sql, params object[] values)
+    {
+        using (SqliteConnection con = new SqliteConnection(cs))
+        {
+            DataTable dt = new DataTable();
+            new SqliteDataAdapter(command(con, sql, values)).Fill(dt);
+            return dt;
+        }
+    }
+    void insert(string name, object bal)
+    {
+        FieldInfo[] fields = bal.GetType().GetFields();
+        string[] columns = new string[fields.Length];
+        string[] parameters = new string[fields.Length];
+        object[] values = new object[fields.Length];
+        for (int i = 0; i < fields.Length; i++)
+        {
+            columns[i] = fields[i].Name;
+            parameters[i] = "@p" + i;
+            values[i] = fields[i].GetValue(bal);
+        }
+        execute("insert into " + name + " (" + string.Join(", ", columns) + ") values (" + string.Join(", ", parameters) + ")", values);
+    }
+    bool exists(string sql, params object[] values)
+    {
+        return table(sql, values).Rows.Count > 0;
+    }
+
+    public string login(string unm, string pas)
+    {
+        if (exists("select 1 from registration where reg_uname = @p0 and reg_pass = @p1", unm, pas))
+        {
+            return "welcome  " + unm;
+        }
+        return "Invalid Username or Password!!";
+    }
+    public string emp_login(string unm, string pas)
+    {
+        if (exists("select 1 from employee where emp_unm = @p0 and emp_pass = @p1", unm, pas))
+        {
+            return "welcome  " + unm;
+        }
+        return "Invalid Username or Password!!";
+    }
+    public void register(REG_BAL r)
+    {
+        insert("registration", r);
+    }
+    public string uniqueuser(string unm)
+    {
+        if (exists("select 1 from registration where reg_uname = @p0", unm))
+        {
+            return "*Username Already Exists!!";
+        }
+        return "Username Accepted!!";
+    }
+    public string uniquemail(string email)
+    {
+        if (exists("select 1 from registration where reg_email = @p0", email))
+        {
+            return "*Email Already Exists!!";
+        }
+        return "Email Accepted!!";
+    }
+    public DataTable ddlcity()
+    {
+        return table("select cityid, cityname from city order by cityname");
+    }
+    public DataTable ddlarea()
+    {
+        return table("select arnm, pin from area order by arnm");
+    }
+    public string orderno(string p)
+    {
+        return p + table("insert into orderno (prefix) values (@p0); select last_insert_rowid()", p).Rows[0][0];
+    }
+    public void insertdoc4waiting(string unm, string type, string cat, string ono, string status, string date)
+    {
+        execute("insert into doc4waiting values (@p0, @p1, @p2, @p3, @p4, @p5)", unm, type, cat, ono, status, date);
+    }
+    public void connection(CON_BAL c)
+    {
+        insert("connection", c);
+    }
+    public void complaint(COM_BAL c)
+    {
+        insert("complaint", c);
+    }
+    public void feedback(Fed_BAL f)
+    {
+        insert("feedback", f);
+    }
+    public DataTable getstatus(string type, string ono, string unm)
+    {
+        return table("select * from doc4waiting where type = @p0 and ono = @p1 and unm = @p2", type, ono, unm);
+    }
+    public string forgetpass(string unm, string email, string pass)
+    {
+        if (execute("update registration set reg_pass = @p2 where reg_uname = @p0 and reg_email = @p1", unm, email, pass) > 0)
+        {
+            return "Password Changed Successfully!!";
+        }
+        return "Username and Email do not match!!";
+    }
+}

@@ -1,0 +1,6 @@
+public class Fed_BAL
+{
+    public string fnm;
+    public string femail;
+    public string fcmt;
+}
