@@ -81,7 +81,7 @@ public partial class Connection : System.Web.UI.Page
         bc.app_mobile = Convert.ToInt64(txtapp_mobile.Text);
         d.connection(bc);
         Session["ono"] = bc.con_ono;
-        Response.Write(bc.con_ono);
+        Response.Redirect("~/ConfirmationPdf.aspx?page=Connection");
     }
     public void fillddlct()
     {
