@@ -4,12 +4,11 @@ public class AccountTests
 {
     public static async Task<(string unm, string email)> Register(Site site)
     {
-        string unm = "u" + Guid.NewGuid().ToString("N")[..10];
-        string email = unm + "@example.com";
+        string unm = "u" + Guid.NewGuid().ToString("N")[..9];
+        string email = unm + "@b.in";
         await site.Get("Registration.aspx");
-        await site.Post(("txtfnm", "Asha"), ("txtlnm", "Patel"), ("txtage", "30"), ("txtunm", unm), ("txtemail", email),
-            ("txtpass", "secret1"), ("txtcnfpass", "secret1"), ("txtadd", "12 Lake Road"), ("txtpin", "380009"),
-            ("ddlcity", "1"), ("txtcno", "9876543210"), ("btnSubmit", "Submit"));
+        await site.Post(("txtfnm", "Asha"), ("txtlnm", "Patel"), ("txtage", "30"), ("txtunm", unm), ("txtemail", email), ("txtpass", "secret1"),
+            ("txtcnfpass", "secret1"), ("txtadd", "1 Lake Rd"), ("txtpin", "380009"), ("ddlcity", "1"), ("txtcno", "98765"), ("btnSubmit", "Submit"));
         Assert.Contains("Registration Completed", site.Html);
         return (unm, email);
     }
@@ -66,7 +65,7 @@ public class AccountTests
         await site.Post(("__EVENTTARGET", "fgotpass"));
         Assert.Equal("/Forget%20password.aspx", site.Url.AbsolutePath);
 
-        await site.Post(("txtunm", unm), ("txtemail", "other@example.com"), ("txtnewpass", "newpass1"), ("btnsubmit", "Set password"));
+        await site.Post(("txtunm", unm), ("txtemail", "x@b.in"), ("txtnewpass", "newpass1"), ("btnsubmit", "Set password"));
         Assert.Contains("do not match", site.Html);
         await site.Post(("txtunm", unm), ("txtemail", email), ("txtnewpass", "newpass1"), ("btnsubmit", "Set password"));
         Assert.Contains("Password Changed Successfully!!", site.Html);

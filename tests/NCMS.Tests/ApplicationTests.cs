@@ -4,21 +4,23 @@ public class ApplicationTests
 {
     static readonly (string, string)[] applicant =
     {
-        ("txtapp_add", "12 Lake Road"), ("ddlapp_city", "2"), ("txtapp_email", "a@example.com"), ("txtapp_home", "0"), ("txtapp_mobile", "9876543210")
+        ("txtapp_add", "1 Lake Rd"), ("ddlapp_city", "2"), ("txtapp_email", "a@b.in"), ("txtapp_home", "0"), ("txtapp_mobile", "98765")
     };
 
-    public static async Task<string> ApplyForConnection(Site site, string unm, bool agree)
+    public static async Task<string> ApplyForConnection(Site site, bool agree)
     {
+        var (unm, _) = await AccountTests.Register(site);
         await site.Get("Connection.aspx");
         Assert.Contains("Log in to apply for a connection", site.Html);
         await site.Post(("txtunm", unm), ("txtpass", "secret1"), ("btnlogin", "Login"));
         Assert.EndsWith("/Connection.aspx", site.Url.AbsolutePath);
-        return await site.Post(applicant.Concat(new[]
+        await site.Post(applicant.Concat(new[]
         {
-            ("rbttype", "Commercial"), ("txtpurpose", "Shop"), ("txtcon_add", "4 Ring Road"), ("ddlcon_area", "395009"), ("txtcon_pin", "395009"),
-            ("txtcon_mobile", "9876543210"), ("txtcon_flore", "2"), ("txtcon_area_sq", "900"), ("ckpoi$0", "PAN Card"), ("ckpor$1", "Rent Agreement"),
+            ("rbttype", "Commercial"), ("txtpurpose", "Shop"), ("txtcon_add", "4 Ring Rd"), ("ddlcon_area", "395009"), ("txtcon_pin", "395009"),
+            ("txtcon_mobile", "98765"), ("txtcon_flore", "2"), ("txtcon_area_sq", "900"), ("ckpoi$0", "PAN Card"), ("ckpor$1", "Rent Agreement"),
             ("cki_agree", "on"), ("bt_submit", "Submit")
         }).Where(field => agree || field.Item1 != "cki_agree").ToArray());
+        return unm;
     }
 
     public static async Task<string> FileComplaint(Site site)
@@ -28,8 +30,8 @@ public class ApplicationTests
         Assert.EndsWith("/Complaint.aspx", site.Url.AbsolutePath);
         return await site.Post(applicant.Concat(new[]
         {
-            ("ddlcmp_cat", "Faulty Meter"), ("txtcmp_des", "Meter stopped"), ("txtcmp_add", "4 Ring Road"), ("ddlcmp_area", "380008"),
-            ("txtcmp_pin", "380008"), ("txtcmp_home", "0"), ("txtcmp_mobile", "9876543210"), ("btsubmit", "Submit")
+            ("ddlcmp_cat", "Faulty Meter"), ("txtcmp_des", "Meter stopped"), ("txtcmp_add", "4 Ring Rd"), ("ddlcmp_area", "380008"),
+            ("txtcmp_pin", "380008"), ("txtcmp_home", "0"), ("txtcmp_mobile", "98765"), ("btsubmit", "Submit")
         }).ToArray());
     }
 
@@ -37,8 +39,7 @@ public class ApplicationTests
     public async Task A_logged_in_user_applies_for_a_connection_and_gets_its_order_number()
     {
         var site = new Site();
-        var (unm, _) = await AccountTests.Register(site);
-        await ApplyForConnection(site, unm, true);
+        await ApplyForConnection(site, true);
         Assert.Equal("?page=Connection", site.Url.Query);
         Assert.Matches("Connection application received.*\\s*<p>Your order number is con\\d+</p>", site.Html);
     }
@@ -47,8 +48,7 @@ public class ApplicationTests
     public async Task An_unticked_agree_box_stops_the_application()
     {
         var site = new Site();
-        var (unm, _) = await AccountTests.Register(site);
-        await ApplyForConnection(site, unm, false);
+        await ApplyForConnection(site, false);
         Assert.EndsWith("/Connection.aspx", site.Url.AbsolutePath);
         Assert.Contains("You must agree to apply.", site.Html);
     }

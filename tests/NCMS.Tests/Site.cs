@@ -2,7 +2,7 @@ using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
 
-// A browser's session on the started site: it follows redirects, keeps cookies and posts a page back with its hidden fields.
+// A browser on the started site: cookies, redirects, and post-backs with the page's hidden fields.
 public class Site
 {
     static readonly Uri root = new Uri("http://127.0.0.1:8080/");

@@ -1,7 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeFile="Complaint.aspx.cs" Inherits="Complaint" %>
 <html>
 <body>
-    <form id="form1" runat="server">
+    <form runat="server">
         <h1>Complaint</h1>
         <p>Category <asp:DropDownList ID="ddlcmp_cat" runat="server">
             <asp:ListItem>No Supply</asp:ListItem>

@@ -1,7 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeFile="ConfirmationPdf.aspx.cs" Inherits="ConfirmationPdf" %>
 <html>
 <body>
-    <form id="form1" runat="server">
+    <form runat="server">
         <asp:MultiView ID="cpdf" runat="server">
             <asp:View ID="vwcon" runat="server">
                 <h1>Connection application received</h1>

@@ -1,9 +1,9 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeFile="Connection.aspx.cs" Inherits="Connection" %>
 <html>
 <body>
-    <form id="form1" runat="server">
+    <form runat="server">
         <h1>New Connection</h1>
-        <p>Connection type <asp:RadioButtonList ID="rbttype" runat="server" RepeatDirection="Horizontal">
+        <p>Connection type <asp:RadioButtonList ID="rbttype" runat="server">
             <asp:ListItem>Residential</asp:ListItem>
             <asp:ListItem>Commercial</asp:ListItem>
             <asp:ListItem>Industrial</asp:ListItem>
@@ -17,12 +17,12 @@
         <p>Mobile <asp:TextBox ID="txtcon_mobile" runat="server"></asp:TextBox></p>
         <p>Floors <asp:TextBox ID="txtcon_flore" runat="server"></asp:TextBox></p>
         <p>Area (sq. ft.) <asp:TextBox ID="txtcon_area_sq" runat="server"></asp:TextBox></p>
-        <p>Proof of identity <asp:CheckBoxList ID="ckpoi" runat="server" RepeatDirection="Horizontal">
+        <p>Proof of identity <asp:CheckBoxList ID="ckpoi" runat="server">
             <asp:ListItem>PAN Card</asp:ListItem>
             <asp:ListItem>Voter ID</asp:ListItem>
             <asp:ListItem>Passport</asp:ListItem>
         </asp:CheckBoxList></p>
-        <p>Proof of residence <asp:CheckBoxList ID="ckpor" runat="server" RepeatDirection="Horizontal">
+        <p>Proof of residence <asp:CheckBoxList ID="ckpor" runat="server">
             <asp:ListItem>Ration Card</asp:ListItem>
             <asp:ListItem>Rent Agreement</asp:ListItem>
             <asp:ListItem>Property Tax Bill</asp:ListItem>

@@ -1,7 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeFile="Forget password.aspx.cs" Inherits="Forget_password" %>
 <html>
 <body>
-    <form id="form1" runat="server">
+    <form runat="server">
         <h1>Forgot password</h1>
         <p>Username <asp:TextBox ID="txtunm" runat="server"></asp:TextBox></p>
         <p>Email <asp:TextBox ID="txtemail" runat="server"></asp:TextBox></p>

@@ -1,7 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeFile="Home.aspx.cs" Inherits="Home" %>
 <html>
 <body>
-    <form id="form1" runat="server">
+    <form runat="server">
         <h1>NCMS</h1>
         <p>
             <a href="Registration.aspx">Registration</a> |

@@ -1,7 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeFile="Login.aspx.cs" Inherits="Login" %>
 <html>
 <body>
-    <form id="form1" runat="server">
+    <form runat="server">
         <h1><asp:Label ID="lbluser" runat="server"></asp:Label></h1>
         <p>
             <a href="Connection.aspx">New Connection</a> |

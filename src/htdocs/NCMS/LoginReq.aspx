@@ -1,7 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeFile="LoginReq.aspx.cs" Inherits="LoginReq" %>
 <html>
 <body>
-    <form id="form1" runat="server">
+    <form runat="server">
         <asp:MultiView ID="mvloginreq" runat="server">
             <asp:View ID="vwcon" runat="server">
                 <h1>Log in to apply for a connection</h1>

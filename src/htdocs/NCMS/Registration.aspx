@@ -1,7 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeFile="Registration.aspx.cs" Inherits="Registration" %>
 <html>
 <body>
-    <form id="form1" runat="server">
+    <form runat="server">
         <h1>Registration</h1>
         <p>First name <asp:TextBox ID="txtfnm" runat="server"></asp:TextBox></p>
         <p>Last name <asp:TextBox ID="txtlnm" runat="server"></asp:TextBox></p>

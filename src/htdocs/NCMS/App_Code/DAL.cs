@@ -8,29 +8,17 @@ public class DAL
 {
     string cs = ConfigurationManager.ConnectionStrings["ncms"].ConnectionString;
 
-    SqliteCommand command(SqliteConnection con, string sql, object[] values)
-    {
-        SqliteCommand cmd = new SqliteCommand(sql, con);
-        for (int i = 0; i < values.Length; i++)
-        {
-            cmd.Parameters.AddWithValue("@p" + i, values[i]);
-        }
-        return cmd;
-    }
-    int execute(string sql, params object[] values)
-    {
-        using (SqliteConnection con = new SqliteConnection(cs))
-        {
-            con.Open();
-            return command(con, sql, values).ExecuteNonQuery();
-        }
-    }
     DataTable table(string sql, params object[] values)
     {
         using (SqliteConnection con = new SqliteConnection(cs))
         {
+            SqliteCommand cmd = new SqliteCommand(sql, con);
+            for (int i = 0; i < values.Length; i++)
+            {
+                cmd.Parameters.AddWithValue("@p" + i, values[i]);
+            }
             DataTable dt = new DataTable();
-            new SqliteDataAdapter(command(con, sql, values)).Fill(dt);
+            new SqliteDataAdapter(cmd).Fill(dt);
             return dt;
         }
     }
@@ -46,7 +34,7 @@ public class DAL
             parameters[i] = "@p" + i;
             values[i] = fields[i].GetValue(bal);
         }
-        execute("insert into " + name + " (" + string.Join(", ", columns) + ") values (" + string.Join(", ", parameters) + ")", values);
+        table("insert into " + name + " (" + string.Join(", ", columns) + ") values (" + string.Join(", ", parameters) + ")", values);
     }
     bool exists(string sql, params object[] values)
     {
@@ -55,19 +43,11 @@ public class DAL
 
     public string login(string unm, string pas)
     {
-        if (exists("select 1 from registration where reg_uname = @p0 and reg_pass = @p1", unm, pas))
-        {
-            return "welcome  " + unm;
-        }
-        return "Invalid Username or Password!!";
+        return exists("select 1 from registration where reg_uname = @p0 and reg_pass = @p1", unm, pas) ? "welcome  " + unm : "Invalid Username or Password!!";
     }
     public string emp_login(string unm, string pas)
     {
-        if (exists("select 1 from employee where emp_unm = @p0 and emp_pass = @p1", unm, pas))
-        {
-            return "welcome  " + unm;
-        }
-        return "Invalid Username or Password!!";
+        return exists("select 1 from employee where emp_unm = @p0 and emp_pass = @p1", unm, pas) ? "welcome  " + unm : "Invalid Username or Password!!";
     }
     public void register(REG_BAL r)
     {
@@ -75,19 +55,11 @@ public class DAL
     }
     public string uniqueuser(string unm)
     {
-        if (exists("select 1 from registration where reg_uname = @p0", unm))
-        {
-            return "*Username Already Exists!!";
-        }
-        return "Username Accepted!!";
+        return exists("select 1 from registration where reg_uname = @p0", unm) ? "*Username Already Exists!!" : "Username Accepted!!";
     }
     public string uniquemail(string email)
     {
-        if (exists("select 1 from registration where reg_email = @p0", email))
-        {
-            return "*Email Already Exists!!";
-        }
-        return "Email Accepted!!";
+        return exists("select 1 from registration where reg_email = @p0", email) ? "*Email Already Exists!!" : "Email Accepted!!";
     }
     public DataTable ddlcity()
     {
@@ -103,7 +75,7 @@ public class DAL
     }
     public void insertdoc4waiting(string unm, string type, string cat, string ono, string status, string date)
     {
-        execute("insert into doc4waiting values (@p0, @p1, @p2, @p3, @p4, @p5)", unm, type, cat, ono, status, date);
+        table("insert into doc4waiting values (@p0, @p1, @p2, @p3, @p4, @p5)", unm, type, cat, ono, status, date);
     }
     public void connection(CON_BAL c)
     {
@@ -123,10 +95,6 @@ public class DAL
     }
     public string forgetpass(string unm, string email, string pass)
     {
-        if (execute("update registration set reg_pass = @p2 where reg_uname = @p0 and reg_email = @p1", unm, email, pass) > 0)
-        {
-            return "Password Changed Successfully!!";
-        }
-        return "Username and Email do not match!!";
+        return exists("update registration set reg_pass = @p2 where reg_uname = @p0 and reg_email = @p1; select 1 where changes() > 0", unm, email, pass) ? "Password Changed Successfully!!" : "Username and Email do not match!!";
     }
 }

@@ -1,9 +1,9 @@
-create table city (cityid integer primary key, cityname text not null);
-create table area (arnm text not null, pin integer not null);
-create table employee (emp_unm text primary key, emp_pass text not null);
+create table city (cityid integer primary key, cityname text);
+create table area (arnm text, pin integer);
+create table employee (emp_unm text primary key, emp_pass text);
 create table registration (reg_fname text, reg_lname text, reg_age integer, reg_uname text unique,
     reg_email text unique, reg_pass text, reg_add text, reg_pin integer, reg_cityid integer, reg_cno integer, reg_date text);
-create table orderno (id integer primary key autoincrement, prefix text not null);
+create table orderno (id integer primary key autoincrement, prefix text);
 create table doc4waiting (unm text, type text, cat text, ono text unique, status text, date text);
 create table connection (con_regunm text, con_type text, con_purpose text, con_add text, con_pin integer, con_area text,
     con_home integer, con_mobile integer, con_flore integer, con_area_sq integer, con_poi text, con_por text, con_date text,
