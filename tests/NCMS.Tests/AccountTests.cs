@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using Xunit;
 
 public class AccountTests
@@ -75,5 +76,7 @@ public class AccountTests
         Assert.Contains("Invalid Username or Password!!", site.Html);
         await Login(site, unm, "newpass1");
         Assert.Contains("Welcome  " + unm, site.Html);
+        var sqlite = Process.Start(new ProcessStartInfo("sqlite3", ["../../../../../src/htdocs/NCMS/App_Data/ncms.db", "select reg_pass from registration"]) { RedirectStandardOutput = true })!;
+        Assert.DoesNotMatch("secret1|newpass1", sqlite.StandardOutput.ReadToEnd());
     }
 }

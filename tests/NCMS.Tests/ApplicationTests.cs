@@ -7,7 +7,7 @@ public class ApplicationTests
         ("txtapp_add", "1 Lake Rd"), ("ddlapp_city", "2"), ("txtapp_email", "a@b.in"), ("txtapp_home", "0"), ("txtapp_mobile", "98765")
     };
 
-    public static async Task<string> ApplyForConnection(Site site, bool agree)
+    public static async Task<string> ApplyForConnection(Site site, params string[] omit)
     {
         var (unm, _) = await AccountTests.Register(site);
         await site.Get("Connection.aspx");
@@ -19,7 +19,7 @@ public class ApplicationTests
             ("rbttype", "Commercial"), ("txtpurpose", "Shop"), ("txtcon_add", "4 Ring Rd"), ("ddlcon_area", "395009"), ("txtcon_pin", "395009"),
             ("txtcon_mobile", "98765"), ("txtcon_flore", "2"), ("txtcon_area_sq", "900"), ("ckpoi$0", "PAN Card"), ("ckpor$1", "Rent Agreement"),
             ("cki_agree", "on"), ("bt_submit", "Submit")
-        }).Where(field => agree || field.Item1 != "cki_agree").ToArray());
+        }).Where(field => !omit.Contains(field.Item1)).ToArray());
         return unm;
     }
 
@@ -39,16 +39,18 @@ public class ApplicationTests
     public async Task A_logged_in_user_applies_for_a_connection_and_gets_its_order_number()
     {
         var site = new Site();
-        await ApplyForConnection(site, true);
+        await ApplyForConnection(site);
         Assert.Equal("?page=Connection", site.Url.Query);
         Assert.Matches("Connection application received.*\\s*<p>Your order number is con\\d+</p>", site.Html);
+        await ApplyForConnection(site = new Site(), "ckpoi$0", "ckpor$1");
+        Assert.Equal("?page=Connection", site.Url.Query);
     }
 
     [Fact]
     public async Task An_unticked_agree_box_stops_the_application()
     {
         var site = new Site();
-        await ApplyForConnection(site, false);
+        await ApplyForConnection(site, "cki_agree");
         Assert.EndsWith("/Connection.aspx", site.Url.AbsolutePath);
         Assert.Contains("You must agree to apply.", site.Html);
     }

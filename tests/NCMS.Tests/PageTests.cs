@@ -12,7 +12,7 @@ public class PageTests
     public async Task Status_finds_an_application_by_kind_order_number_and_username()
     {
         var site = new Site();
-        string unm = await ApplicationTests.ApplyForConnection(site, true);
+        string unm = await ApplicationTests.ApplyForConnection(site);
         string con = Regex.Match(site.Html, "con\\d+").Value;
         string cmp = Regex.Match(await ApplicationTests.FileComplaint(new Site()), "cmp\\d+").Value;
 

@@ -59,7 +59,7 @@ public partial class Connection : System.Web.UI.Page
                 
             }
         }
-        bc.con_poi = po_in.Remove(po_in.Length - 1);
+        bc.con_poi = (po_in ?? "").TrimEnd(',');
         for (int i = 0; i < ckpor.Items.Count; i++)
         {
             if (ckpor.Items[i].Selected)
@@ -67,7 +67,7 @@ public partial class Connection : System.Web.UI.Page
                 po_re = po_re + ckpor.Items[i].Text + ",";
             }
         }
-        bc.con_por = po_re.Remove(po_re.Length - 1);
+        bc.con_por = (po_re ?? "").TrimEnd(',');
         bc.con_date = DateTime.Now.ToShortDateString();
         bc.con_ono = d.orderno("con");
         bc.con_status = "Waiting";

@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.Data;
 using System.Reflection;
+using System.Security.Cryptography;
 using Mono.Data.Sqlite;
 
 public class DAL
@@ -40,17 +41,27 @@ public class DAL
     {
         return table(sql, values).Rows.Count > 0;
     }
+    static string hash(string pass, byte[] salt)
+    {
+        return Convert.ToBase64String(salt) + ":" + Convert.ToBase64String(new Rfc2898DeriveBytes(pass, salt, 10000).GetBytes(20));
+    }
+    bool verify(string sql, string unm, string pas)
+    {
+        DataTable dt = table(sql, unm);
+        return dt.Rows.Count > 0 && hash(pas, Convert.FromBase64String(dt.Rows[0][0].ToString().Split(':')[0])) == dt.Rows[0][0].ToString();
+    }
 
     public string login(string unm, string pas)
     {
-        return exists("select 1 from registration where reg_uname = @p0 and reg_pass = @p1", unm, pas) ? "welcome  " + unm : "Invalid Username or Password!!";
+        return verify("select reg_pass from registration where reg_uname = @p0", unm, pas) ? "welcome  " + unm : "Invalid Username or Password!!";
     }
     public string emp_login(string unm, string pas)
     {
-        return exists("select 1 from employee where emp_unm = @p0 and emp_pass = @p1", unm, pas) ? "welcome  " + unm : "Invalid Username or Password!!";
+        return verify("select emp_pass from employee where emp_unm = @p0", unm, pas) ? "welcome  " + unm : "Invalid Username or Password!!";
     }
     public void register(REG_BAL r)
     {
+        r.reg_pass = hash(r.reg_pass, Guid.NewGuid().ToByteArray());
         insert("registration", r);
     }
     public string uniqueuser(string unm)
@@ -95,6 +106,6 @@ public class DAL
     }
     public string forgetpass(string unm, string email, string pass)
     {
-        return exists("update registration set reg_pass = @p2 where reg_uname = @p0 and reg_email = @p1; select 1 where changes() > 0", unm, email, pass) ? "Password Changed Successfully!!" : "Username and Email do not match!!";
+        return exists("update registration set reg_pass = @p2 where reg_uname = @p0 and reg_email = @p1; select 1 where changes() > 0", unm, email, hash(pass, Guid.NewGuid().ToByteArray())) ? "Password Changed Successfully!!" : "Username and Email do not match!!";
     }
 }

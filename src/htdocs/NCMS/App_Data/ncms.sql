@@ -15,4 +15,4 @@ create table feedback (fnm text, femail text, fcmt text);
 
 insert into city (cityname) values ('Ahmedabad'), ('Surat'), ('Vadodara'), ('Rajkot');
 insert into area (arnm, pin) values ('Navrangpura', 380009), ('Maninagar', 380008), ('Adajan', 395009), ('Alkapuri', 390007);
-insert into employee (emp_unm, emp_pass) values ('employee', 'employee123');
+insert into employee (emp_unm, emp_pass) values ('employee', 'bVx716/7RCOcNodtura8UQ==:+G9wY1IDGJ8/jzvxm8fmQtid4rU=');
