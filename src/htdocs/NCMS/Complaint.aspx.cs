@@ -49,10 +49,9 @@ public partial class Complaint : System.Web.UI.Page
         bm.app_mobile = Convert.ToInt64(txtapp_mobile.Text);
 
         d.complaint(bm);
-        string page = "Complaint";
         Session["ono"] = bm.cmp_ono;
 
-        Response.Redirect("~/ConfirmationPdf.aspx?page=" + page);
+        Response.Redirect("~/ConfirmationPdf.aspx?page=Complaint");
     }
 
     public void fillddlct()

@@ -36,10 +36,7 @@ public partial class LoginReq : System.Web.UI.Page
         if (s == welcome)
         {
             Session["user"] = txtunm.Text;
-            
-            Session["page"].ToString();
-            string newurl = "Connection.aspx";
-            Response.Redirect(newurl);
+            Response.Redirect("Connection.aspx");
         }
         
     }
@@ -54,10 +51,7 @@ public partial class LoginReq : System.Web.UI.Page
         if (s2 == welcome2)
         {
             Session["user"] = txtunm2.Text;
-
-            Session["page"].ToString();
-            string newurl = "Complaint.aspx";
-            Response.Redirect(newurl);
+            Response.Redirect("Complaint.aspx");
         }
     }
     protected void fgotpasscon_Click(object sender, EventArgs e)

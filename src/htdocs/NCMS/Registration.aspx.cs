@@ -21,7 +21,6 @@ public partial class Registration : System.Web.UI.Page
 
     protected void btnSubmit_Click(object sender, EventArgs e)
     {
-        DAL ds = new DAL();
         REG_BAL reg = new REG_BAL();
         reg.reg_fname = txtfnm.Text;
         reg.reg_lname = txtlnm.Text;
@@ -35,7 +34,7 @@ public partial class Registration : System.Web.UI.Page
         reg.reg_cno = Convert.ToInt64(txtcno.Text);
         reg.reg_date = DateTime.Now.ToShortDateString();
         
-        ds.register(reg);
+        d.register(reg);
         ldlsuccess.Text = "Registration Completed";
         ldlsuccess.Visible = true;
         cleardata();
