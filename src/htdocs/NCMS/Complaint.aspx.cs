@@ -43,7 +43,7 @@ public partial class Complaint : System.Web.UI.Page
         d.insertdoc4waiting(bm.cmp_regunm, "Complaint", bm.cmp_cat, bm.cmp_ono, bm.cmp_status, bm.cmp_date);
 
         bm.app_add = txtapp_add.Text;
-        bm.app_cid = Convert.ToInt32(ddlapp_city.SelectedValue.ToString());
+        bm.app_cid = Convert.ToInt32(ddlapp_city.SelectedValue);
         bm.app_email = txtapp_email.Text;
         bm.app_home = Convert.ToInt64(txtapp_home.Text);
         bm.app_mobile = Convert.ToInt64(txtapp_mobile.Text);

@@ -41,7 +41,7 @@ public partial class Connection : System.Web.UI.Page
         bc.con_type = rbttype.SelectedItem.Text;
         bc.con_purpose = txtpurpose.Text;
         bc.con_add = txtcon_add.Text;
-        bc.con_pin = Convert.ToInt64(ddlcon_area.SelectedValue.ToString());
+        bc.con_pin = Convert.ToInt64(ddlcon_area.SelectedValue);
         bc.con_area = ddlcon_area.SelectedItem.Text;
         bc.con_pin = Convert.ToInt64(txtcon_pin.Text);
         bc.con_home = Convert.ToInt64(txtcon_home.Text);
@@ -75,7 +75,7 @@ public partial class Connection : System.Web.UI.Page
         d.insertdoc4waiting(bc.con_regunm, "Connection", bc.con_type, bc.con_ono, bc.con_status, bc.con_date);
         
         bc.app_add = txtapp_add.Text;
-        bc.app_cid = Convert.ToInt32(ddlapp_city.SelectedValue.ToString());
+        bc.app_cid = Convert.ToInt32(ddlapp_city.SelectedValue);
         bc.app_email = txtapp_email.Text;
         bc.app_home = Convert.ToInt64(txtapp_home.Text);
         bc.app_mobile = Convert.ToInt64(txtapp_mobile.Text);

@@ -30,7 +30,7 @@ public partial class Registration : System.Web.UI.Page
         reg.reg_pass = txtpass.Text;
         reg.reg_add = txtadd.Text;
         reg.reg_pin = Convert.ToInt64(txtpin.Text);
-        reg.reg_cityid = Convert.ToInt32(ddlcity.SelectedValue.ToString());
+        reg.reg_cityid = Convert.ToInt32(ddlcity.SelectedValue);
         reg.reg_cno = Convert.ToInt64(txtcno.Text);
         reg.reg_date = DateTime.Now.ToShortDateString();
         
